@@ -31,7 +31,7 @@ public partial class game_pic : System.Web.UI.Page
         {
             WebClient wc = new WebClient();
             //读取图片
-            Bitmap mybitmap = new Bitmap(System.Drawing.Image.FromStream(wc.OpenRead(weburl)));
+            Bitmap mybitmap = new Bitmap(System.Drawing.Image.FromStream(new System.IO.MemoryStream(wc.DownloadData(weburl))));
             mybitmap.Save(Response.OutputStream, ImageFormat.Jpeg);
             //输出
             Response.End();

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="pic.aspx.cs" Inherits="game_pic" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="swfshow.aspx.cs" Inherits="game_swfshow" %>

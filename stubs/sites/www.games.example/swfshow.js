@@ -1,0 +1,1 @@
+document.write('<iframe src="/gameload.htm"></iframe><a href="/full_play.htm">全屏</a>');
