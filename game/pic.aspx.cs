@@ -29,17 +29,20 @@ public partial class game_pic : System.Web.UI.Page
         Response.ContentType = "image/JPEG";
         try
         {
-            WebClient wc = new WebClient();
+            using (WebClient wc = new WebClient())
             //读取图片
-            Bitmap mybitmap = new Bitmap(System.Drawing.Image.FromStream(new System.IO.MemoryStream(wc.DownloadData(weburl))));
-            mybitmap.Save(Response.OutputStream, ImageFormat.Jpeg);
-            //输出
-            Response.End();
-            mybitmap.Dispose();
-            wc.Dispose();
+            using (System.IO.Stream stream = wc.OpenRead(weburl))
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+            using (Bitmap mybitmap = new Bitmap(image))
+            {
+                mybitmap.Save(Response.OutputStream, ImageFormat.Jpeg);
+                //输出
+                Response.End();
+            }
         }
-        catch 
+        catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
         {
+            Response.StatusCode = 404;
 
        
         }

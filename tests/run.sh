@@ -20,9 +20,9 @@ tags() { body=$(get "$base/tags.aspx?id=5")
   has '休闲-Demo Games' && lacks '版权' && has '"play.aspx?id=12.htm"' && has '"tags.aspx?id=6"' && has '"bigclass.aspx?id=2.htm"' \
     && has '"pic.aspx?img=flashpic/1.png"' && has '"default.aspx"' && has '> Demo Games' && lacks 4899; }
 tags_without_id() { body=$(get "$base/tags.aspx"); has "location.href='default.aspx'"; }
-pic() { jpeg '?img=flashpic/1.png' && cp "$RUN/img" "$RUN/given"; }
+pic() { for i in 1 2 3; do jpeg '?img=flashpic/1.png' || return 1; done; cp "$RUN/img" "$RUN/given"; }
 pic_default_logo() { jpeg '' && cmp -s "$RUN/img" <(get "$base/pic.aspx?img=flashlogo/2008/10/29/3.jpg") && ! cmp -s "$RUN/img" "$RUN/given"; }
-pic_missing_image() { [ "$(get -o /dev/null -w '%{http_code} %{size_download}' "$base/pic.aspx?img=none.png")" = '200 0' ]; }
+pic_missing_image() { [ "$(get -o /dev/null -w '%{http_code} %{size_download}' "$base/pic.aspx?img=none.png")" = '404 0' ]; }
 for t in full_play swfshow tags tags_without_id pic pic_default_logo pic_missing_image; do check $t; done
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
