@@ -10,7 +10,7 @@ public partial class game_swfshow : System.Web.UI.Page
     {
         // Leading slash removed so gameload.htm resolves relative to this page; full_play now
         // targets the local .aspx.
-        string som = syvidor.Get("http://www.games.example/swfshow.js").Replace("/gameload.htm", "gameload.htm").Replace("/full_play.htm", "full_play.aspx");
-        Response.Write(som);
+        string script = syvidor.Get("http://www.games.example/swfshow.js").Replace("/gameload.htm", "gameload.htm").Replace("/full_play.htm", "full_play.aspx");
+        Response.Write(script);
     }
 }
