@@ -23,9 +23,9 @@ public partial class game_tags : System.Web.UI.Page
         string HTML = syvidor.Get("http://www.4899.com/tag/?tagsid=" + Uri.EscapeDataString(id) + "");
         HTML = HTML.Replace("<DIV id=footer>", "<div id=\"footer\">");
 
-        string pattern5 = @"<title>[\s\S]*?(?=-)";
-        Regex regex5 = new Regex(pattern5, RegexOptions.IgnoreCase);
-        string title_name = regex5.Match(HTML).Value;
+        string titlePattern = @"<title>[\s\S]*?(?=-)";
+        Regex titleRegex = new Regex(titlePattern, RegexOptions.IgnoreCase);
+        string title_name = titleRegex.Match(HTML).Value;
         title_name = title_name.Replace("<title>", "");
 
         string pattern = @"<body>[\s\S]*?(?=<div id=""footer"">)";
